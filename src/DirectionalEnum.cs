@@ -1,0 +1,8 @@
+// ReSharper disable once CheckNamespace
+public enum DirectionalEnum
+{
+    Up,
+    Down,
+    Right,
+    Left
+}

@@ -1,0 +1,40 @@
+#nullable disable
+using System.Collections.Generic;
+using UnityEngine;
+
+public class ProjectileManager : UnityEngine.MonoBehaviour
+{
+    [SerializeField]
+    private List<string> noCollisionTags;
+
+    private void OnTriggerEnter2D(Collider2D collision)
+    {
+        if (collision.CompareTag("Enemy"))
+        {
+            if (collision.gameObject.TryGetComponent<Slime>(out Slime comp))
+            {
+                comp.Kill();
+            }
+            else if (collision.gameObject.TryGetComponent<Bat>(out Bat comp2))
+            {
+                comp2.Kill();
+            }
+        }
+
+        if (noCollisionTags.IndexOf(collision.tag) == -1)
+        {
+            base.GetComponent<CircleCollider2D>().enabled = false;
+            base.GetComponent<SpriteRenderer>().enabled = false;
+            UnityEngine.Rendering.Universal.Light2D light = base.GetComponentInChildren<UnityEngine.Rendering.Universal.Light2D>();
+            if (light != null)
+            {
+                light.enabled = false;
+            }
+            else
+            {
+                print("pas trouvé");
+            }
+            Destroy(base.gameObject, 2f);
+        }
+    }
+}
