@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Bat : UnityEngine.MonoBehaviour
+{
+    public void Kill()
+    {
+        Destroy(gameObject);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Slime : UnityEngine.MonoBehaviour
+{
+    public void Kill()
+    {
+        Destroy(gameObject);
+    }
+}
