@@ -1,4 +1,3 @@
-#nullable disable
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -23,9 +22,9 @@ public class ProjectileManager : UnityEngine.MonoBehaviour
 
         if (noCollisionTags.IndexOf(collision.tag) == -1)
         {
-            base.GetComponent<CircleCollider2D>().enabled = false;
-            base.GetComponent<SpriteRenderer>().enabled = false;
-            UnityEngine.Rendering.Universal.Light2D light = base.GetComponentInChildren<UnityEngine.Rendering.Universal.Light2D>();
+            GetComponent<CircleCollider2D>().enabled = false;
+            GetComponent<SpriteRenderer>().enabled = false;
+            UnityEngine.Rendering.Universal.Light2D light = GetComponentInChildren<UnityEngine.Rendering.Universal.Light2D>();
             if (light != null)
             {
                 light.enabled = false;
@@ -34,7 +33,7 @@ public class ProjectileManager : UnityEngine.MonoBehaviour
             {
                 print("pas trouvé");
             }
-            Destroy(base.gameObject, 2f);
+            Destroy(gameObject, 2f);
         }
     }
 }

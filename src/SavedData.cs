@@ -1,4 +1,3 @@
-#nullable disable
 using UnityEngine;
 
 // ReSharper disable once CheckNamespace
