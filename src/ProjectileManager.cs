@@ -10,13 +10,13 @@ public class ProjectileManager : UnityEngine.MonoBehaviour
     {
         if (collision.CompareTag("Enemy"))
         {
-            if (collision.gameObject.TryGetComponent<Slime>(out Slime comp))
+            if (collision.gameObject.TryGetComponent(out Slime slime))
             {
-                comp.Kill();
+                slime.Kill();
             }
-            else if (collision.gameObject.TryGetComponent<Bat>(out Bat comp2))
+            else if (collision.gameObject.TryGetComponent(out Bat bat))
             {
-                comp2.Kill();
+                bat.Kill();
             }
         }
 
