@@ -20,7 +20,7 @@ public class AmmoUIManager : UnityEngine.MonoBehaviour
     {
         var currentAmmo = ammoManager.GetCurrentAmmo();
 
-        if (currentAmmo != this.lastAmmoCount)
+        if (currentAmmo != lastAmmoCount)
         {
             ammoText.text = "x " + currentAmmo;
             lastAmmoCount = currentAmmo;

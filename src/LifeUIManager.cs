@@ -11,8 +11,7 @@ public class LifeUIManager : UnityEngine.MonoBehaviour
 
     void Start()
     {
-        GameObject player = GameObject.FindGameObjectWithTag("Player");
-        healthManager = player.GetComponent<PlayerHealthManager>();
+        healthManager = GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerHealthManager>();
         lastHealth = healthManager.GetHealth();
         healthText.text = "x " + lastHealth;
     }
@@ -21,7 +20,7 @@ public class LifeUIManager : UnityEngine.MonoBehaviour
     {
         var currentHealth = healthManager.GetHealth();
 
-        if (currentHealth != this.lastHealth)
+        if (currentHealth != lastHealth)
         {
             healthText.text = "x " + currentHealth;
             lastHealth = currentHealth;

@@ -11,8 +11,7 @@ public class SavedData : MonoBehaviour
 
     public void SavePlayerTotalScore(long score)
     {
-        var scoreString = score.ToString();
-        PlayerPrefs.SetString("TotalScore", scoreString);
+        PlayerPrefs.SetString("TotalScore", score.ToString());
     }
 
     public long GetPlayerTotalScore() => long.Parse(PlayerPrefs.GetString("TotalScore", "000000000"));

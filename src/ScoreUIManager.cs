@@ -37,9 +37,9 @@ public class ScoreUIManager : UnityEngine.MonoBehaviour
     {
         var currentScore = scoreManager.GetScore();
 
-        if (currentScore != this.score)
+        if (currentScore != score)
         {
-            this.score = currentScore;
+            score = currentScore;
             if (score > 999999999L)
             {
                 score = 999999999L;
